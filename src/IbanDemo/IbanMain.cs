@@ -57,7 +57,7 @@ namespace IBAN
             mappingBICToBlz.Clear();
             mappingBlzToBIC.Clear();
 
-            FileInfo fileInfo = new FileInfo(String.Format(".\\bic_{0}.csv", bicCountrySign));
+            FileInfo fileInfo = new FileInfo(String.Format("bic_{0}.csv", bicCountrySign));
             if (fileInfo.Exists)
             {
                 FileStream fs = new FileStream(fileInfo.FullName, FileMode.Open, FileAccess.Read);
@@ -90,8 +90,8 @@ namespace IBAN
         private void buttonCompute_Click(object sender, EventArgs e)
         {
             // - Kto- Nummer
-            int ktoNr = -1;
-            if (!Int32.TryParse(textBoxKto.Text, out ktoNr))
+            long ktoNr = -1;
+            if (!Int64.TryParse(textBoxKto.Text, out ktoNr))
             {
                 MessageBox.Show(this, StringResources.IDS_ERR_KTO, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
