@@ -30,11 +30,11 @@ namespace IBAN
 
             // Alle Länderkennungen auflisten (zweistellig)
             string token;
-            foreach (CultureInfo ci in CultureInfo.GetCultures(CultureTypes.AllCultures))
+            foreach (CultureInfo ci in CultureInfo.GetCultures(CultureTypes.SpecificCultures))
             {
-                if (ci.TwoLetterISOLanguageName.Length == 2)
+                if (new RegionInfo(ci.Name).TwoLetterISORegionName.Length == 2)
                 {
-                    token = ci.TwoLetterISOLanguageName.ToUpper();
+                    token = new RegionInfo(ci.Name).TwoLetterISORegionName.ToUpper();
                     if (!comboBoxCountry.Items.Contains(token))
                     {
                         comboBoxCountry.Items.Add(token);
@@ -164,6 +164,11 @@ namespace IBAN
                     MessageBox.Show(this, StringResources.IDS_ERR_CHECKSUMMATCH, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return;
                 }
+            }
+            else
+            {
+                MessageBox.Show(this, StringResources.IDS_ERR_CHECKSUM, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
             }
             #endregion Vergleich Prüfsumme
 

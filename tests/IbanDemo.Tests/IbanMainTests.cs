@@ -60,9 +60,11 @@ namespace IBAN.Tests
 
         [Theory]
         [InlineData("DE89370400440532013000", StringResources.IDS_ERR_INVALID_IBAN)]
+        [InlineData("AT611904300234573201", StringResources.IDS_ERR_INVALID_IBAN)]
         [InlineData("DE8", StringResources.IDS_ERR_BEGIN)]
         [InlineData("QQ89370400440532013000", StringResources.IDS_ERR_COUNTRYSIGN)]
         [InlineData("DE88370400440532013000", StringResources.IDS_ERR_CHECKSUMMATCH)]
+        [InlineData("DE89370400440532O13000", StringResources.IDS_ERR_CHECKSUM)]
         public void CheckIbanShowsVerdict(string iban, string expected)
         {
             using (IbanMain form = Start())
@@ -186,7 +188,7 @@ namespace IBAN.Tests
             {
                 ComboBox country = Find<ComboBox>(form, "comboBoxCountry");
                 ComboBox description = Find<ComboBox>(form, "comboBoxDescription");
-                country.SelectedItem = "EN";
+                country.SelectedItem = "AT";
                 Assert.Empty(description.Items);
                 country.SelectedItem = "DE";
                 Assert.Equal(5, description.Items.Count);
