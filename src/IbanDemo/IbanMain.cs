@@ -32,9 +32,9 @@ namespace IBAN
             string token;
             foreach (CultureInfo ci in CultureInfo.GetCultures(CultureTypes.SpecificCultures))
             {
-                if (new RegionInfo(ci.Name).TwoLetterISORegionName.Length == 2)
+                token = new RegionInfo(ci.Name).TwoLetterISORegionName.ToUpper();
+                if (token.Length == 2)
                 {
-                    token = new RegionInfo(ci.Name).TwoLetterISORegionName.ToUpper();
                     if (!comboBoxCountry.Items.Contains(token))
                     {
                         comboBoxCountry.Items.Add(token);
