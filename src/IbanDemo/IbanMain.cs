@@ -256,7 +256,7 @@ namespace IBAN
             // BIC 	11
             this.BIC = data[7];
             // Prüfzifferberechnungsmethode 	2
-            this.CheckSumMmethod = data[8];
+            this.CheckSumMethod = data[8];
             // Datensatznummer 	6
             this.DatasetNumber = data[9];
             // Änderungskennzeichen 	1
@@ -324,7 +324,7 @@ namespace IBAN
             set;
         }
         // Prüfzifferberechnungsmethode 	2
-        public string CheckSumMmethod
+        public string CheckSumMethod
         {
             get;
             set;
