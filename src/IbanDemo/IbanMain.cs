@@ -172,7 +172,7 @@ namespace IBAN
             }
             #endregion Vergleich Prüfsumme
 
-            MessageBox.Show(this, StringResources.IDS_ERR_INVALID_IBAN, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            MessageBox.Show(this, StringResources.IDS_VALID_IBAN, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Information);
         }
 
         private void textBoxBlz_TextChanged(object sender, EventArgs e)

@@ -11,6 +11,6 @@ namespace IBAN
         public const string IDS_ERR_BEGIN = "Die IBAN muss mit Länderkennung und Prüfziffern beginnen (mindestens 4 Zeichen).";
         public const string IDS_ERR_COUNTRYSIGN = "Unbekannte Länderkennung.";
         public const string IDS_ERR_CHECKSUMMATCH = "Die Prüfziffern der IBAN stimmen nicht.";
-        public const string IDS_ERR_INVALID_IBAN = "Die IBAN ist gültig.";
+        public const string IDS_VALID_IBAN = "Die IBAN ist gültig.";
     }
 }

@@ -59,8 +59,8 @@ namespace IBAN.Tests
         }
 
         [Theory]
-        [InlineData("DE89370400440532013000", StringResources.IDS_ERR_INVALID_IBAN)]
-        [InlineData("AT611904300234573201", StringResources.IDS_ERR_INVALID_IBAN)]
+        [InlineData("DE89370400440532013000", StringResources.IDS_VALID_IBAN)]
+        [InlineData("AT611904300234573201", StringResources.IDS_VALID_IBAN)]
         [InlineData("DE8", StringResources.IDS_ERR_BEGIN)]
         [InlineData("QQ89370400440532013000", StringResources.IDS_ERR_COUNTRYSIGN)]
         [InlineData("DE88370400440532013000", StringResources.IDS_ERR_CHECKSUMMATCH)]
