@@ -229,7 +229,7 @@ namespace IBAN
                             MessageBoxIcon.Information);
         }
 
-        private void comboBoxCountry_TextChanged(object sender, EventArgs e)
+        private void comboBoxCountry_SelectedIndexChanged(object sender, EventArgs e)
         {
             initBIC(comboBoxCountry.Text);
         }
