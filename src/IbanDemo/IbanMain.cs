@@ -190,9 +190,7 @@ namespace IBAN
             timerComboSelect.Stop();
             foreach (BICEntry entry in comboBoxDescription.Items)
             {
-                string s1 = entry.Description;
-                string s2 = comboBoxDescription.Text;
-                if (s1.StartsWith(s2.Split(',')[0]))
+                if (entry.Description.StartsWith(comboBoxDescription.Text.Split(',')[0]))
                 {
                     comboBoxDescription.SelectedItem = entry;
                 }
